@@ -26,6 +26,7 @@ public class LessonPlayerTests : IDisposable
     public static IEnumerable<object[]> Players()
     {
         yield return new object[] { typeof(TrainingInv2016.Form1) };
+        yield return new object[] { typeof(TrainingInv2018.Form1) };
     }
 
     private static string Folder(Type player) => Path.GetDirectoryName(player.Assembly.Location);
