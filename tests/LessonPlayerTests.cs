@@ -27,6 +27,7 @@ public class LessonPlayerTests : IDisposable
     {
         yield return new object[] { typeof(TrainingInv2016.Form1) };
         yield return new object[] { typeof(TrainingInv2018.Form1) };
+        yield return new object[] { typeof(TrainingInv2019.Form1) };
     }
 
     private static string Folder(Type player) => Path.GetDirectoryName(player.Assembly.Location);

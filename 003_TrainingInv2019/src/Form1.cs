@@ -4,9 +4,13 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using WMPLib;
 using Xceed.FileSystem;
 using Xceed.Zip;
 
@@ -338,6 +342,181 @@ namespace TrainingInv2019
             {
                 _wc = value;
             }
+        }
+
+        private const int WM_HOTKEY = 0x312;
+        private const int MOD_ALT = 0x1;
+        private const int MOD_CONTROL = 0x2;
+
+        [DllImport("user32")]
+        private static extern bool RegisterHotKey(IntPtr hWnd, int id, int fsModifiers, int vk);
+
+        [DllImport("user32")]
+        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+        private string CADSoftware, CourseAbbriviation, TheAppPathFolder, CADSoftwareRelease, CADSoftwareAbbreviation;
+        private string BundleName1, BundleName2, BundleName3, BundleName4, BundleName5, BundleName6;
+        private string SingleCourseName1, SingleCourseName2, SingleCourseName3, SingleCourseName4, SingleCourseName5;
+        private string SingleCourseName6, SingleCourseName7, SingleCourseName8, SingleCourseName9, SingleCourseName10;
+        private string SingleCourseName11, SingleCourseName12, SingleCourseName13, SingleCourseName14, SingleCourseName15;
+        private string Bundle1, Bundle2, Bundle3, Bundle4, Bundle5, Bundle6;
+        private string SingleCourseCode1, SingleCourseCode2, SingleCourseCode3, SingleCourseCode4, SingleCourseCode5;
+        private string SingleCourseCode6, SingleCourseCode7, SingleCourseCode8, SingleCourseCode9, SingleCourseCode10;
+        private string SingleCourseCode11, SingleCourseCode12, SingleCourseCode13, SingleCourseCode14, SingleCourseCode15;
+        private string CDCheckFile, ThisPath, AppPath, CommonAppPath, TheCourseName, OldCourseName, PotentialCourseName;
+        private string InstallationCode, AuthorizationCode, TheRegKeyTestCode, TheProductKey, SingleCourseCode;
+        private string TheRegistrationKey, TheRegistrationKey1, TheRegistrationKey2, TheRegistrationKey3, TheRegistrationKey4;
+        private string TheRegistrationKey5, TheRegistrationKey6, TheRegistrationKey7, TheRegistrationKey8, TheRegistrationKey9;
+        private string TheRegistrationKey10, TheRegistrationKey11, TheRegistrationKey12, TheRegistrationKey13, TheRegistrationKey14;
+        private string TheRegistrationKey15, TheDate, FormLocation, CDDrive, ControlVisibility, InstallDriveLetter, ComputerName;
+        private int MaxNumSingle, InstantMovieTimeSliderButton, WatchFromHistoryList, StaticPlay, BackButtonClick;
+        private int HistoryCount, DeleteCount, TheMasterIndex, TrialMode, StartTheCourseClicked, LLFlag;
+        private int SpeedButtonMouseOffset, SpeedBarCursorX, VolumeButtonMouseOffset, VolumeBarCursorX, MovieSliderMouseOffset;
+        private double TotalMovieTime, CurrentMovieTime;
+        private bool CourseInstalled, WorkOnline, SpeedButtonMouseDown, VolumeButtonMouseDown, MovieSliderButtonMouseDown;
+        private bool Course1_OKStatus, Course2_OKStatus, Course3_OKStatus, Course4_OKStatus, Course5_OKStatus;
+        private bool Course6_OKStatus, Course7_OKStatus, Course8_OKStatus, Course9_OKStatus, Course10_OKStatus;
+        private bool Course11_OKStatus, Course12_OKStatus, Course13_OKStatus, Course14_OKStatus, Course15_OKStatus;
+        private Xceed.Zip.ZipEvents _m_events;
+        private System.Net.WebClient _wc;
+
+        /// <summary>
+        /// The folder of the player's own program, without a trailing separator.
+        /// </summary>
+        private string App_Path()
+        {
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+        }
+
+        /// <summary>
+        /// The course is installed beside the player, its first lesson being CDCheckFile. Once it is
+        /// found, the lesson and the window's place are restored and the five hotkeys registered.
+        /// </summary>
+        private void StartTheCourse()
+        {
+            if (!File.Exists(ThisPath + @"\" + CDCheckFile))
+            {
+                CourseInstalled = false;
+                MessageBox.Show("The course is not installed in the folder" + "\r\n" + ThisPath, "Lesson Player");
+                return;
+            }
+
+            AppPath = ThisPath;
+            if (File.Exists(AppPath + @"\Support\Control\MasterIndex.txt"))
+            {
+                LoadComboBox(MasterIndexComboBox, AppPath + @"\Support\Control\MasterIndex.txt");
+                TheMasterIndex = Conversions.ToInteger(MasterIndexComboBox.Items[0]);
+            }
+
+            Location = MySettingsProperty.Settings.Form_Location;
+
+            RegisterHotKey(this.Handle, 100, MOD_CONTROL + MOD_ALT, (int)Keys.P);
+            RegisterHotKey(this.Handle, 200, MOD_CONTROL + MOD_ALT, (int)Keys.N);
+            RegisterHotKey(this.Handle, 300, MOD_CONTROL + MOD_ALT, (int)Keys.B);
+            RegisterHotKey(this.Handle, 400, MOD_CONTROL + MOD_ALT, (int)Keys.Left);
+            RegisterHotKey(this.Handle, 500, MOD_CONTROL + MOD_ALT, (int)Keys.Right);
+        }
+
+        /// <summary>
+        /// The lessons are numbered from 1001 in lesson order; the file goes to the player as it is.
+        /// </summary>
+        private string LessonFile(int MasterIndex)
+        {
+            return AppPath + @"\" + CourseAbbriviation + (1001 + MasterIndex) + ".ENCRYPTED";
+        }
+
+        private void PlayTheLesson()
+        {
+            AxWindowsMediaPlayer1.URL = LessonFile(TheMasterIndex);
+            AxWindowsMediaPlayer1.Ctlcontrols.play();
+        }
+
+        private void PlayButtonWasClicked()
+        {
+            if (AxWindowsMediaPlayer1.playState == WMPPlayState.wmppsPlaying)
+            {
+                AxWindowsMediaPlayer1.Ctlcontrols.pause();
+            }
+            else if (AxWindowsMediaPlayer1.playState == WMPPlayState.wmppsPaused)
+            {
+                AxWindowsMediaPlayer1.Ctlcontrols.play();
+            }
+            else
+            {
+                PlayTheLesson();
+            }
+        }
+
+        private void NextButtonWasClicked()
+        {
+            if (File.Exists(LessonFile(TheMasterIndex + 1)))
+            {
+                TheMasterIndex += 1;
+                PlayTheLesson();
+            }
+        }
+
+        private void BackButtonWasClicked()
+        {
+            if (TheMasterIndex > 0)
+            {
+                TheMasterIndex -= 1;
+                PlayTheLesson();
+            }
+        }
+
+        private void StepLessonBack()
+        {
+            AxWindowsMediaPlayer1.Ctlcontrols.currentPosition = Math.Max(0d, AxWindowsMediaPlayer1.Ctlcontrols.currentPosition - 10d);
+        }
+
+        private void StepLessonForward()
+        {
+            AxWindowsMediaPlayer1.Ctlcontrols.currentPosition += 10d;
+        }
+
+        private void SaveFormLocation()
+        {
+            // AppPath is set just before StartTheCourse restores the saved place, so a move made
+            // while the window opens does not overwrite it.
+            if (AppPath != "")
+            {
+                MySettingsProperty.Settings.Form_Location = this.Location;
+            }
+        }
+
+        private void SaveComboBox(ComboBox TheComboBox, string FileName)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(FileName));
+            using (StreamWriter Writer = new StreamWriter(FileName))
+            {
+                foreach (object Item in TheComboBox.Items)
+                {
+                    Writer.WriteLine(Item);
+                }
+            }
+        }
+
+        private void LoadComboBox(ComboBox TheComboBox, string FileName)
+        {
+            TheComboBox.Items.Clear();
+            TheComboBox.Items.AddRange(File.ReadAllLines(FileName));
+        }
+
+        private void ButtonClick()
+        {
+            Interaction.Beep();
+        }
+
+        private void Form1_Resize(object sender, EventArgs e)
+        {
+            // The player fills the window above the row of buttons.
+            AxWindowsMediaPlayer1.SetBounds(0, 0, this.ClientSize.Width, ShortCutKeyButton.Top - 4);
+        }
+
+        private void Form1_ResizeEnd(object sender, EventArgs e)
+        {
+            SaveFormLocation();
         }
     }
 }
