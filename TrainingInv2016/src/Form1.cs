@@ -286,10 +286,9 @@ namespace TrainingInv2016
 		{
 			if (m.Msg == WM_HOTKEY)
 			{
-				IntPtr hotKeyId = m.WParam;
 				// The hotkey id arrives in WParam and is matched as its decimal text; these five
 				// ids must stay in step with the ids unregistered in Form1_FormClosing.
-				switch (hotKeyId.ToString())
+				switch (m.WParam.ToString())
 				{
 					case "100":
 						PlayButtonWasClicked();

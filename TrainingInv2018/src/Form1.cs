@@ -293,9 +293,7 @@ namespace TrainingInv2018
 		{
 			if (m.Msg == WM_HOTKEY)
 			{
-				var NewScLowThreeBytes = m.WParam;
-				var SCLowThreeBytes =  NewScLowThreeBytes.ToString();
-				switch (SCLowThreeBytes ?? "")
+				switch (m.WParam.ToString())
 				{
 					case @"100":
 						{
