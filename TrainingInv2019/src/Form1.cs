@@ -178,8 +178,8 @@ namespace TrainingInv2019
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string AboutText;
-            AboutText = "Only one instance of the Lesson Player" + "\r\n" + "can be open." + "\r\n" 
+            string AlreadyOpenText;
+            AlreadyOpenText = "Only one instance of the Lesson Player" + "\r\n" + "can be open." + "\r\n" 
                       + " " + "\r\n" + "Click the course icon in the task bar" + "\r\n" 
                       + "on the bottom of your monitor" + "\r\n" + "screen to open the course.";
 
@@ -199,7 +199,7 @@ namespace TrainingInv2019
             NumberOfAppInstances = Process.GetProcessesByName(TheAppPathFolder).Length;
             if (NumberOfAppInstances > 1)
             {
-                MessageBox.Show(AboutText, "The course is already open.");
+                MessageBox.Show(AlreadyOpenText, "The course is already open.");
                 // Application.Exit from inside Load still lets the handler return, so the return
                 // here keeps StartTheCourse from running in the copy that is shutting down.
                 Application.Exit();
